@@ -1,0 +1,15 @@
+using UnityEngine;
+using AOT;
+using LitJson;
+using UnityEngine.SocialPlatforms;
+
+public class WechatSDKCall : MonoBehaviour
+{
+    /// <summary>
+    /// Invoked by name from native code with the auth code string; forwards it unchanged.
+    /// </summary>
+    public void AuthCallback(string code)
+    {
+        WechatSDK.Instance.AuthCallback(code);
+    }
+}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using UnityEngine.SceneManagement;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine.Events;

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using XLua;
-using UnityEngine.SceneManagement;
 using UnityEngine.ResourceManagement.AsyncOperations;
-using PConstantType;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Events;
 

@@ -300,6 +300,21 @@ public class InterstitalCallback : ATInterstitialAdListener
     }
 }
 
+public class BannerCallback : ATBannerAdListener
+{
+    public void onBannerAdLoad(string placementId)
+    {
+        Debug.Log("[ATSDK]Developer callback onBannerAdLoad :" + placementId);
+        // ShowBannerAd shows only after this is set.
+        AnyThinkSDK.P_IsBannerLoaded = true;
+    }
+
+    public void onBannerAdLoadFail(string placementId, string code, string message)
+    {
+        Debug.Log("[ATSDK]Developer callback onBannerAdLoadFail :" + placementId + "--code:" + code + "--msg:" + message);
+    }
+}
+
 //激励
 public class RewardCallback : ATRewardedVideoListener
 {

@@ -40,6 +40,7 @@ public static class LogToCSV
         int propId,
         int stepScore, int totalScore, int heart
     ){
-
+        string row = string.Join(",", lvId, lvIndex, posX, posY, markMine, propId, stepScore, totalScore, heart);
+        Export(Application.persistentDataPath, "step", "csv", row + "\n");
     }
 }

@@ -1,7 +1,6 @@
 using XLua;
 using UnityEngine;
 using System;
-using PConstantType;
 using Loxodon.Framework.Views;
 using Loxodon.Framework.Views.Variables;
 using UnityEngine.EventSystems;

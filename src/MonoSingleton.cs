@@ -8,6 +8,7 @@ public abstract class MonoSingleton<T> : MonoBehaviour
     where T : MonoSingleton<T>
 {
     private static T mInstance;
+    protected static T m_Instance { get { return mInstance; } set { mInstance = value; } }
     public static T Instance
     {
         get
@@ -47,7 +48,7 @@ public abstract class MonoSingleton<T> : MonoBehaviour
     }
 
 
-    private void Awake()
+    protected virtual void Awake()
     {
         // A second copy destroys its whole GameObject, not just the component.
         if (mInstance != null)

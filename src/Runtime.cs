@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 
 
-public class Runtime : Singleton<Runtime>
+public class Runtime : MonoSingleton<Runtime>
 {
     private int curtick = 0;
     private List<List<UnityAction>> nextTickList = new List<List<UnityAction>>(){

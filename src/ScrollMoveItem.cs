@@ -7,6 +7,9 @@ public class ScrollMoveItem : MonoBehaviour
     public VariableArray Mono;
 
     private int M_Id;
+    /// <summary>
+    /// Called from Lua; a missing or non-numeric id arrives as 0.
+    /// </summary>
     public void Init(int Id)
     {
         M_Id = Id;

@@ -7,16 +7,20 @@ using UnityEngine.UI;
 /// Recycling vertical list. It keeps only enough item objects to cover the viewport plus a margin.
 /// As the content scrolls, the first or last item moves to the other end, so the object count stays
 /// fixed however many rows there are.
+/// Every field is read and written from Lua through its wrapper.
 /// </summary>
 public class ScrollMovePro : MonoBehaviour
 {
-    public int              P_Group_ItemNum = 1;
-    public int              P_MinGroupNum   = 2;
-    public float            P_StartSpace    = 0;
-    public GameObject       P_Prefab;
-    public ScrollRect       P_ScrollRect;
-    public RectTransform    P_GridRect;
+    [Header("需求参数")]
+    public float            P_StartSpace    = 0;//开始时用于顶头的空格 组与组的距离
+    public int              P_Group_ItemNum = 1;//一组数量
+    public int              P_MinGroupNum   = 2;//最少保持多少组
+
+    [Header("设置参数")]
     public Vector2          P_Spacing       = Vector2.zero;
+    public GameObject       P_Prefab;
+    public ScrollRect       P_ScrollRect;//滚动
+    public RectTransform    P_GridRect;//节点父级
 
     private Vector2          M_ItemSize      = Vector2.zero;
     private Vector2          M_Position      = Vector2.zero;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using AOT;
-using LitJson;
-using UnityEngine.SocialPlatforms;
 
 public class WechatSDKCall : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.SceneManagement;
 using System.IO;
 using XLua;
 using UnityEngine.UI;
@@ -18,7 +17,7 @@ public class XLuaManager : MonoSingleton<XLuaManager>
         return luaEnv;
     }
 
-	protected Action<bool> onUpdate;
+	protected Action<MonoBehaviour> onUpdate;
 	protected Action<bool> onApplicationFocus;
 	protected Action<bool> onApplicationPause;
 	protected Action<bool> onApplicationExit;
@@ -88,6 +87,12 @@ public class XLuaManager : MonoSingleton<XLuaManager>
 			onApplicationPause(pauseStatus);
     }
 
+    void OnApplicationQuit()
+    {
+		if (onApplicationExit != null)
+			onApplicationExit(true);
+    }
+
 	public void InitLuaEnv()
 	{
 		luaEnv = new LuaEnv();
@@ -113,7 +118,7 @@ public class XLuaManager : MonoSingleton<XLuaManager>
 			if (rets.Length != 1 || !(rets[0] is LuaTable))
 				throw new Exception("");
 			metatable = (LuaTable)rets[0];
-			onUpdate = metatable.Get<Action<bool>>("_OnUpdate");
+			onUpdate = metatable.Get<Action<MonoBehaviour>>("_OnUpdate");
 			onApplicationFocus = metatable.Get<Action<bool>>("_OnApplicationFocus");
 			onApplicationPause = metatable.Get<Action<bool>>("_OnApplicationPause");
 			onApplicationExit = metatable.Get<Action<bool>>("_OnApplicationExit");

@@ -18,7 +18,7 @@ namespace UnityEngine.AddressableAssets
 {
     public static class Addressables
     {
-        public enum MergeMode { None = 0, UseFirst = 0, Union = 1, Intersection = 2 }
+        public enum MergeMode { None, Union }
 
         /// <summary>Bytes copied into the cache per frame while downloading.</summary>
         const int BytesPerFrame = 1024;
@@ -60,7 +60,7 @@ namespace UnityEngine.AddressableAssets
                 var text = File.ReadAllText(Path.Combine(RemotePath, id));
                 Directory.CreateDirectory(Path.GetDirectoryName(CatalogCache(id)));
                 File.WriteAllText(CatalogCache(id), text);
-                return new ResourceLocator(id, text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0));
+                return new ResourceLocator(text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0));
             }).ToList());
 
         static List<(string address, byte[] data)> Missing(IEnumerable keys) =>
@@ -154,12 +154,10 @@ namespace UnityEngine.AddressableAssets.ResourceLocators
 {
     public class ResourceLocator
     {
-        public string LocatorId { get; }
         public IEnumerable<object> Keys { get; }
 
-        public ResourceLocator(string id, IEnumerable<string> keys)
+        public ResourceLocator(IEnumerable<string> keys)
         {
-            LocatorId = id;
             Keys = keys.Cast<object>().ToList();
         }
     }

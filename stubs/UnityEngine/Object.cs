@@ -30,7 +30,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            var go = original as GameObject ?? ((Component)(Object)original).gameObject;
+            var go = (GameObject)(Object)original;
             var map = new Dictionary<Object, Object>();
             var clone = go.CloneTree(map);
             foreach (var pair in map.Where(p => p.Key is Component && !(p.Key is Transform)))
@@ -90,9 +90,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; internal set; }
-        public GameObject gameObject => this;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -151,9 +148,6 @@ namespace UnityEngine
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
-
-        public T GetComponentInChildren<T>() where T : Component =>
-            GetComponent<T>() ?? transform.children.Select(c => c.gameObject.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
 
         public void SetActive(bool value)
         {
@@ -216,7 +210,6 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
     }
 
     public class Behaviour : Component

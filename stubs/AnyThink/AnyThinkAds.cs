@@ -68,8 +68,7 @@ namespace AnyThinkAds.Api
     public class ATSize
     {
         public int width, height;
-        public bool usesPixel;
-        public ATSize(int width, int height, bool usesPixel = false) { this.width = width; this.height = height; this.usesPixel = usesPixel; }
+        public ATSize(int width, int height, bool usesPixel) { this.width = width; this.height = height; }
     }
 
     /// <summary>Option key names; each value equals its field name.</summary>

@@ -51,11 +51,10 @@ namespace UnityEngine
         public const int SystemSetting = -2;
     }
 
-    /// <summary>Screen size as the host sets it.</summary>
+    /// <summary>Screen width as the host sets it.</summary>
     public static class Screen
     {
         public static int width { get; set; } = 1080;
-        public static int height { get; set; } = 1920;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
     }
 
@@ -128,8 +127,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public class HeaderAttribute : Attribute
     {
-        public readonly string header;
-        public HeaderAttribute(string header) { this.header = header; }
+        public HeaderAttribute(string header) { }
     }
 
     /// <summary>Plays nothing; it records the clips asked for.</summary>

@@ -296,7 +296,7 @@ public class InterstitalCallback : ATInterstitialAdListener
     public void onInterstitialAdFailedToShow(string placementId)
     {
         Debug.Log("[ATSDK]Developer callback onInterstitialAdFailedToShow :" + placementId);
-        
+        AnyThinkSDK.EndInterstitalAd();
     }
 }
 

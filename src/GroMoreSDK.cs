@@ -82,6 +82,7 @@ public class GroMoreSDK
         // on, anything else leaves it false. A code with no colon throws here since arr has one
         // element.
         bool useExpress2VideoIfCanForGDT = arr[1] != null && arr[1] == "1" ? true : false;
+        interstitalCallback.isLoading = true;
         ABUInterstitialAd.LoadInterstitialAd(new ABUAdUnit.Builder()
             .SetCodeId(arr[0])
             .SetImageAcceptedSize(414, 300)
@@ -280,7 +281,7 @@ public class GroMoreSDK
                 .SetMediaExtra(mediaExtra) //附加参数，可选
                 .SetExpressIfCan(useExpress2IfCanForGDT) //是否模板渲染
                 .SetMutedIfCan(false) // 是否静音
-                .SetTTVideoOption(getRewardVideoTTVideoOption()) //支持视频模板，可以设置视频相关属性。
+                .SetTTVideoOption(getFullVideoOrFeedTTVideoOption(useExpress2IfCanForGDT, false)) //支持视频模板，可以设置视频相关属性。
                 .Build()
             , fullVideoCallbacker);
 

@@ -80,6 +80,7 @@ public class HotFixBehaviour : MonoBehaviour
 
                 // Converts bytes to whole kilobytes, e.g. 5,000,000 bytes gives 4882.
                 float totalDownloadSize = Mathf.Floor(sizeHandle.Result / 1024f);
+                Addressables.Release(sizeHandle);
                 Debug.Log($"Download Size : {totalDownloadSize}");
 
                 // Content that is already cached reports zero. A size under 1024 bytes also floors
@@ -144,6 +145,7 @@ public class HotFixBehaviour : MonoBehaviour
         {
             Debug.Log("=======================");
             Debug.Log(T.Result.text);
+            Addressables.Release(T);
         };
 
 

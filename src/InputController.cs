@@ -25,7 +25,7 @@ public class InputController : MonoBehaviour ,IPointerDownHandler,IDragHandler,I
 
 
 
-    private float fingerActionSensitivity = Screen.width * 0.05f;    //The minimum segment lenghth that identifies a swipe.
+    private float fingerActionSensitivity;    //The minimum segment lenghth that identifies a swipe.
                                                         //Its measurement unit is in screen pixels.
                                                         //By default it is 5% of the current system screen width.
     // Start is called before the first frame update
@@ -42,7 +42,7 @@ public class InputController : MonoBehaviour ,IPointerDownHandler,IDragHandler,I
 
 
         this.fingerTouchState = this.state_null;
-
+        this.fingerActionSensitivity = Screen.width * 0.05f;
     }
 
     public void OnPointerDown(PointerEventData eventData)

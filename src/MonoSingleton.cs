@@ -50,8 +50,9 @@ public abstract class MonoSingleton<T> : MonoBehaviour
 
     protected virtual void Awake()
     {
-        // A second copy destroys its whole GameObject, not just the component.
-        if (mInstance != null)
+        // A second copy destroys its whole GameObject, not just the component. A placed copy that
+        // Instance found before this Awake is the registered one and stays.
+        if (mInstance != null && mInstance != this)
         {
             Destroy(this.gameObject);
             return;

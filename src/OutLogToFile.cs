@@ -43,7 +43,8 @@ public class OutLogToFile : MonoBehaviour
     {
         string info = "";
         info += DateTime.Now + ":" + type + ": " + "\r\n" + "condition: " + condition + "\r\n" + "stackTrace: " + stackTrace + "\r\n" + "--------------------------------------" + "\r\n";
-        m_writer.Write(info);
+        lock (m_writer)
+            m_writer.Write(info);
     }
     void Stop()
     {
@@ -54,11 +55,14 @@ public class OutLogToFile : MonoBehaviour
     //本脚本被销毁，输出log  
     void OnDestroy()
     {
+        Application.logMessageReceivedThreaded -= LogCallback;
         if (m_writer != null)
         {
-            m_writer.Close();
-            m_writer.Dispose();
+            lock (m_writer)
+            {
+                m_writer.Close();
+                m_writer.Dispose();
+            }
         }
-        Application.logMessageReceivedThreaded -= LogCallback;
     }
 }

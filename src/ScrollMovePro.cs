@@ -177,7 +177,7 @@ public class ScrollMovePro : MonoBehaviour
         M_CurMoveIndex = Math.Max(0, (int)Mathf.Floor(M_Position.y / M_ItemSize.y));
 
         //向下移动
-        if (M_UpIndex > 0 && M_CurMoveIndex <= M_UpIndex + 1)
+        if (M_UpIndex > 0 && M_CurMoveIndex < M_UpIndex + 1)
         {
             M_UpIndex--;
             M_BotomIndex--;
@@ -185,7 +185,7 @@ public class ScrollMovePro : MonoBehaviour
         }
         else
         {
-            if (M_BotomIndex < (M_ItemCount - 1) && M_CurMoveIndex > 1)
+            if (M_BotomIndex < (M_ItemCount - 1) && M_CurMoveIndex > M_UpIndex + 1)
             {
                 M_UpIndex++;
                 M_BotomIndex++;
@@ -226,7 +226,10 @@ public class ScrollMovePro : MonoBehaviour
 
         // Item content is refreshed only once an update callback has been set.
         if (M_OnUpdateCallback != null)
+        {
             Item.ItemUpdate(RowId);
+            M_OnUpdateCallback(RowId);
+        }
     }
 
     void RefreshData()

@@ -70,6 +70,13 @@ public class XLuaManager : MonoSingleton<XLuaManager>
     {
         if (luaEnv != null)
         {
+			onUpdate = null;
+			onApplicationFocus = null;
+			onApplicationPause = null;
+			onApplicationExit = null;
+			if (metatable != null)
+				metatable.Dispose();
+			scriptEnv.Dispose();
 			luaEnv.Dispose();
             luaEnv = null;
         }
@@ -114,7 +121,8 @@ public class XLuaManager : MonoSingleton<XLuaManager>
 
 			scriptEnv.Set("target", this);
 
-			object[] rets = luaEnv.DoString(CustomLoader(ref gameGlobalScript) ,"XLuaManager", scriptEnv);
+			string script = gameGlobalScript;
+			object[] rets = luaEnv.DoString(CustomLoader(ref script) ,"XLuaManager", scriptEnv);
 			if (rets.Length != 1 || !(rets[0] is LuaTable))
 				throw new Exception("");
 			metatable = (LuaTable)rets[0];
@@ -132,15 +140,18 @@ public class XLuaManager : MonoSingleton<XLuaManager>
 		filepath = luaScriptsFolder + filepath.Replace(".", "/") + ".lua.txt";
 		var handle = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<TextAsset>(filepath);
 		var ret = handle.WaitForCompletion();
+		byte[] bytes = ret != null ? ret.bytes : null;
 		UnityEngine.AddressableAssets.Addressables.Release(handle);
-		return ret.bytes;
+		return bytes;
 	}
 	public static string LoadJson(ref string filepath)
 	{
 		filepath = luaScriptsFolder + filepath;
 		var handle = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<TextAsset>(filepath);
 		var ret = handle.WaitForCompletion();
-		return ret.text;
+		string text = ret.text;
+		UnityEngine.AddressableAssets.Addressables.Release(handle);
+		return text;
 	}
 
 	private static byte[] ResourceLoader(ref string filePath)

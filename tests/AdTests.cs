@@ -79,6 +79,10 @@ public class AdTests
         AdManager.ShowInterstitalAd(() => calls++);
         Assert.Equal(4, calls);
         Assert.Equal(shows + 2, ATInterstitialAd.Instance.shows);
+
+        AnyThinkSDK.InterAdsCallback = () => calls++;
+        new InterstitalCallback().onInterstitialAdFailedToShow("placement");
+        Assert.Equal(5, calls);
     }
 
     [Fact]

@@ -92,9 +92,14 @@ public class ComponentTests
         alpha.curve = new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 0));
         alpha.duration = 0.25f;
         alpha.playOnEnable = true;
+        // A Runtime placed in the scene is found by the tween's OnEnable before its own Awake runs.
+        var runtime = new GameObject("runtime");
+        runtime.transform.parent = go.transform;
+        var placed = runtime.AddComponent<Runtime>();
         go.SetActive(true);
         TestEnv.Frames(5);
         Assert.Equal(0, go.GetComponent<CanvasGroup>().alpha);
+        Assert.Same(placed, Runtime.Instance);
     }
 
     [Fact]
@@ -187,8 +192,14 @@ public class ComponentTests
         Assert.Equal(Enumerable.Range(0, 9).Select(i => i.ToString()), items.Select(i => i.Mono.Get<Text>("text").text));
         Assert.Equal(-250, items[2].transform.localPosition.y);
 
+        var updates = new List<string>();
+        Application.LogCallback onLog = (condition, stackTrace, type) => updates.Add(condition);
+        Application.logMessageReceivedThreaded += onLog;
         grid.anchoredPosition = new Vector2(0, 250);
         scrollRect.onValueChanged.Invoke(grid.anchoredPosition);
+        scrollRect.onValueChanged.Invoke(grid.anchoredPosition);
+        Application.logMessageReceivedThreaded -= onLog;
+        Assert.Equal(new[] { "Update :9" }, updates);
         Assert.Equal("9", Id(items[0]));
         Assert.Equal("9", items[0].name);
         Assert.Equal(-950, items[0].transform.localPosition.y);

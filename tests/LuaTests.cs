@@ -65,7 +65,12 @@ return G");
         XLuaManager.Instance.ClearLuaEnv();
         log.Clear();
         TestEnv.Frames(1);
+        EngineHost.SendFocus(true);
         Assert.Empty(log);
+
+        StartLua();
+        TestEnv.Frames(1);
+        Assert.Contains("update helper true", Lines);
     }
 
     [Fact]

@@ -296,6 +296,8 @@ public class InterstitalCallback : ATInterstitialAdListener
     public void onInterstitialAdFailedToShow(string placementId)
     {
         Debug.Log("[ATSDK]Developer callback onInterstitialAdFailedToShow :" + placementId);
+        // Needed despite the heading above: a failed show releases the caller's pending callback,
+        // as closing does.
         AnyThinkSDK.EndInterstitalAd();
     }
 }

@@ -31,16 +31,16 @@ public class HotFixBehaviour : MonoBehaviour
         UpdateText.text = info;
     }
 
-    private bool Launchered = false;
+    private bool Launched = false;
 
     public void Launcher()
     {
         // Repeated calls are ignored, so only one check coroutine ever starts.
-        if (Launchered)
+        if (Launched)
         {
             return;
         }
-        Launchered = true;
+        Launched = true;
         StartCoroutine(StartCheck());
 
     }
@@ -92,14 +92,14 @@ public class HotFixBehaviour : MonoBehaviour
                     {
                         // PercentComplete runs from 0 to 1, so halfway through 4882 K shows 2441
                         // K.
-                        float dowmKb = Mathf.Floor(downloadHandle.PercentComplete * totalDownloadSize);
-                        ShowInfo(String.Format("正在下载资源 : " + "{0}" + "K/" + "{1}" + " K. ", dowmKb, totalDownloadSize));
+                        float downloadedKb = Mathf.Floor(downloadHandle.PercentComplete * totalDownloadSize);
+                        ShowInfo(String.Format("正在下载资源 : {0}K/{1} K. ", downloadedKb, totalDownloadSize));
                         loadingImg.fillAmount = downloadHandle.PercentComplete;
                         // Waits one frame per pass so the label and the fill bar redraw.
                         yield return null;
 
                     }
-                    Debug.Log($"下载完成!");
+                    Debug.Log("下载完成!");
 
                     //此句重要。释放Handle
                     Addressables.Release(downloadHandle);
@@ -141,11 +141,11 @@ public class HotFixBehaviour : MonoBehaviour
         AsyncOperationHandle<TextAsset> handle = Addressables.LoadAssetAsync<TextAsset>("Assets/LuaScripts/text.lua.txt");
 
 
-        handle.Completed += (T) =>
+        handle.Completed += (op) =>
         {
             Debug.Log("=======================");
-            Debug.Log(T.Result.text);
-            Addressables.Release(T);
+            Debug.Log(op.Result.text);
+            Addressables.Release(op);
         };
 
 

@@ -176,15 +176,14 @@ public class XLuaManager : MonoSingleton<XLuaManager>
 
 	public static string Md532(string str)
     {
-        string cl = str;
-        string pwd = "";
+        string hex = "";
         System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
-        byte[] s = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cl));
-        for(int i=0;i<s.Length;i++)
+        byte[] hash = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(str));
+        for(int i=0;i<hash.Length;i++)
         {
-            pwd = pwd + s[i].ToString("X2");
+            hex = hex + hash[i].ToString("X2");
         }
-        return pwd;
+        return hex;
     }
 
 	public static string AesEncrypt(string str, string key)

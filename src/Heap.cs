@@ -5,13 +5,13 @@ using UnityEngine;
 // 可变对象堆
 public class Heap
 {
-    private Func<Vector2, Vector2, bool> Comparae;
+    private Func<Vector2, Vector2, bool> Compare;
     
     private List<Vector2> objects = new List<Vector2>();
     //设置堆序规则
     public void SetComparable(Func<Vector2,Vector2,bool> cb)
     {
-        this.Comparae = cb;
+        this.Compare = cb;
     }
 
     //堆元素总数
@@ -63,7 +63,7 @@ public class Heap
     //自下而上的调整堆
     private void heapAdjustFromBottom(int n){
         //堆顶到元素遍历
-        while(n > 0 && this.Comparae(objects[(n - 1)>>1], objects[n]))
+        while(n > 0 && this.Compare(objects[(n - 1)>>1], objects[n]))
         {
             this.swap(n, (n - 1)>>1);
             n = (n - 1)>>1;
@@ -77,12 +77,12 @@ public class Heap
         {
             child = (n << 1) + 1;
             //右子叶遍历
-            if (child +1 < len && Comparae(objects[child], objects[child + 1]) )
+            if (child +1 < len && Compare(objects[child], objects[child + 1]) )
             {
                 child ++;
             }
 
-            if (!Comparae(objects[n], objects[child]))
+            if (!Compare(objects[n], objects[child]))
             {
                 break;
             }

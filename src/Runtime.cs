@@ -76,17 +76,17 @@ public class Runtime : MonoSingleton<Runtime>
     }
 
     //回调延迟
-    public UnityAction DelayCall(UnityAction action2, float time)
+    public UnityAction DelayCall(UnityAction action, float time)
     {
         return delegate(){
-            SetTimeOut(action2, time);
+            SetTimeOut(action, time);
         };
     }
 
     //每帧回调
-    public TimeOut Tick(UnityAction action3)
+    public TimeOut Tick(UnityAction action)
     {
-        TimeOut t = new TimeOut(action3, -1, -1);
+        TimeOut t = new TimeOut(action, -1, -1);
         addTimeOutList.Add(t);
         return t;
     }

@@ -13,19 +13,19 @@ public class TimeOut: ITimeOut
     private int num;            //回调次数，如果为负，则每帧回调
     private bool isCancel;
 
-    public TimeOut(UnityAction action1, float t,  int n)
+    public TimeOut(UnityAction action, float t,  int n)
     {
-        this.action = action1; this.time = t;this.record_time = t;this.num = n;
+        this.action = action; this.time = t;this.record_time = t;this.num = n;
     }
 
     //dt: 距上一帧已经过的差值
     //return true:当前行为已经结束。false:当前行为未结束。
-    public bool DoUpdate(float t)
+    public bool DoUpdate(float dt)
     {
         //已经停止
         if (isCancel) {return true;}
 
-        this.time -= t;
+        this.time -= dt;
         if(this.time <= 0)
         {
             this.time += this.record_time;

@@ -30,11 +30,11 @@ public class AddressablesLoader
         AsyncOperationHandle<T> handle = Addressables.LoadAssetAsync<T>(path);
         // The callback runs only when the load gives a non-null result, so a failed load never
         // calls it.
-        handle.Completed += (R) =>
+        handle.Completed += (op) =>
         {
-            if (R.Result != null)
+            if (op.Result != null)
             {
-                callback(R.Result);
+                callback(op.Result);
             }
         };
 
@@ -45,11 +45,11 @@ public class AddressablesLoader
     {
         AsyncOperationHandle<GameObject> handle = Addressables.InstantiateAsync(path,parent);
         // Same rule as LoadAssetT: there is no callback when no instance is created.
-        handle.Completed += (T) =>
+        handle.Completed += (op) =>
         {
-            if (T.Result != null)
+            if (op.Result != null)
             {
-                callback(T.Result);
+                callback(op.Result);
             }
         };
 

@@ -43,9 +43,9 @@ public class CSVData
 
     public List<RowData> rowDatas = new List<RowData>();
     public List<List<string>> datas;
-    public void Init(List<List<string>> d0)
+    public void Init(List<List<string>> datas)
     {
-        this.datas = d0;
+        this.datas = datas;
         for (var i = 0; i < this.datas[2].Count; i++)
         {
             this.keys.Add(this.datas[2][i], i);
@@ -53,10 +53,10 @@ public class CSVData
 
         for (var i = 0; i < this.datas.Count; i++)
         {
-            RowData r1 = new RowData();
-            r1.keys = this.keys;
-            r1.datas = this.datas[i];
-            rowDatas.Add(r1);
+            RowData row = new RowData();
+            row.keys = this.keys;
+            row.datas = this.datas[i];
+            rowDatas.Add(row);
         }
 
         for (var i = 3; i < this.datas.Count; i++)

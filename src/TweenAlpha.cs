@@ -23,11 +23,11 @@ public class TweenAlpha : MonoBehaviour {
 
         if (canvasGroup == null)
         {
-            canvasGroup = transform.gameObject.GetComponent<CanvasGroup>();
+            canvasGroup = gameObject.GetComponent<CanvasGroup>();
             if (canvasGroup == null)
             {
                 // A CanvasGroup is added if the object has none.
-                canvasGroup = transform.gameObject.AddComponent(typeof(CanvasGroup))as CanvasGroup;
+                canvasGroup = gameObject.AddComponent<CanvasGroup>();
             }
         }
         Play(loopTime, OnEnd);
@@ -46,12 +46,12 @@ public class TweenAlpha : MonoBehaviour {
 
         // OnEnd fires after every finished pass, not only the last one. A loopTime of 0 or 1 plays
         // once, 3 plays three times, and any negative value repeats until cancelled.
-        UnityAction<bool> OnComplete = delegate (bool isChancel) {
-            if (!isChancel && OnEnd != null)
+        UnityAction<bool> OnComplete = delegate (bool isCancel) {
+            if (!isCancel && OnEnd != null)
                 OnEnd();
             //动画重复次数在-1情况下为无限次
             restTimes--;
-            if (!isChancel && restTimes != 0 && restTimes != -1)
+            if (!isCancel && restTimes != 0 && restTimes != -1)
                 Play(restTimes, OnEnd);
         };
         period = Runtime.Instance.Period(OnUpdate, OnComplete, duration);

@@ -41,12 +41,12 @@ public class TweenScale : MonoBehaviour {
 
         // The count works as in TweenAlpha: 0 or 1 plays once, and a negative value repeats until
         // cancelled. OnEnd fires after each pass.
-        UnityAction<bool> OnComplete = delegate (bool isChancel) {
-            if (!isChancel && OnEnd != null)
+        UnityAction<bool> OnComplete = delegate (bool isCancel) {
+            if (!isCancel && OnEnd != null)
                 OnEnd();
             //动画重复次数在-1情况下为无限次
             restTimes--;
-            if (!isChancel && restTimes != 0 && restTimes != -1)
+            if (!isCancel && restTimes != 0 && restTimes != -1)
                 Play(restTimes, OnEnd);
         };
         period = Runtime.Instance.Period(OnUpdate, OnComplete, duration);

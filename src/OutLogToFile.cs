@@ -23,26 +23,23 @@ public class OutLogToFile : MonoBehaviour
 
     void Start()
     {
-        string logPath = Application.persistentDataPath + "/common/" + "outLog";
+        string logPath = Application.persistentDataPath + "/common/outLog";
         if (!Directory.Exists(logPath))
         {
             Directory.CreateDirectory(logPath);
         }
-        logPath = logPath + "/" + "outLog.txt";
+        logPath = logPath + "/outLog.txt";
         if (File.Exists(logPath))
         {
             File.Delete(logPath);
         }
 
-
-        new FileInfo(logPath);
         m_writer = new StreamWriter(logPath, false, Encoding.UTF8);
         Application.logMessageReceivedThreaded += LogCallback;
     }
     void LogCallback(string condition, string stackTrace, LogType type)
     {
-        string info = "";
-        info += DateTime.Now + ":" + type + ": " + "\r\n" + "condition: " + condition + "\r\n" + "stackTrace: " + stackTrace + "\r\n" + "--------------------------------------" + "\r\n";
+        string info = DateTime.Now + ":" + type + ": " + "\r\n" + "condition: " + condition + "\r\n" + "stackTrace: " + stackTrace + "\r\n" + "--------------------------------------" + "\r\n";
         lock (m_writer)
             m_writer.Write(info);
     }

@@ -23,20 +23,20 @@ public class AnalyticsUtil
     /// </summary>
     static private void SendEvent(string key, int value)
     {
-        SendEventFlurry(key, value.ToString());
+        SendEventUmeng(key, value.ToString());
     }
 
     static private void SendEvent(string key, float value)
     {
-        SendEventFlurry(key, value.ToString());
+        SendEventUmeng(key, value.ToString());
     }
 
     static private void SendEvent(string key, string value)
     {
-        SendEventFlurry(key, value);
+        SendEventUmeng(key, value);
     }
 
-    static private void SendEventFlurry(string key, string value)
+    static private void SendEventUmeng(string key, string value)
     {
         Umeng.Analytics.Event(key, value);
     }

@@ -69,11 +69,10 @@ public class AnyThinkSDK
             ATBannerAd.Instance.setListener(bannerCallback);
         }
 
-        var mScreenWidth = Screen.width;
         var loadingExtra = new Dictionary<string, object>();
         // The banner is requested at full screen width and 250 high. The same width is passed as
         // the adaptive width.
-        var size = new ATSize(mScreenWidth, 250, true);
+        var size = new ATSize(Screen.width, 250, true);
         loadingExtra.Add(ATBannerAdLoadingExtra.kATBannerAdLoadingExtraBannerAdSizeStruct, size);
         loadingExtra.Add(ATBannerAdLoadingExtra.kATBannerAdLoadingExtraInlineAdaptiveWidth, size.width);
         loadingExtra.Add(ATBannerAdLoadingExtra.kATBannerAdLoadingExtraInlineAdaptiveOrientation,

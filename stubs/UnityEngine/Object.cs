@@ -103,18 +103,16 @@ namespace UnityEngine
 
         public static GameObject Find(string name) => all.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-
-        public Component AddComponent(Type type)
+        public T AddComponent<T>() where T : Component
         {
-            var c = (Component)Activator.CreateInstance(type);
+            var c = (Component)Activator.CreateInstance(typeof(T));
             if (c is RectTransform rect)
-                return ReplaceTransform(rect);
+                return (T)(Component)ReplaceTransform(rect);
             FillSerializableFields(c);
             c.Attach(this);
             if (activeInHierarchy)
                 EngineHost.Wake(c);
-            return c;
+            return (T)c;
         }
 
         RectTransform ReplaceTransform(RectTransform rect)

@@ -152,7 +152,7 @@ public class HotFixBehaviour : MonoBehaviour
         yield return null;
 
         //初始化Lua环境
-        MonoSingleton<XLuaManager>.Instance.InitLuaEnv();
+        XLuaManager.Instance.InitLuaEnv();
 
         yield return null;
 

@@ -41,7 +41,7 @@ public class LuaInputBehaviour : MonoBehaviour , IPointerDownHandler, IPointerUp
 
     protected virtual void Initialize()
     {
-        LuaEnv luaenv = MonoSingleton<XLuaManager>.Instance.GetLuaEnv();
+        LuaEnv luaenv = XLuaManager.Instance.GetLuaEnv();
         scriptEnv = luaenv.NewTable();
         LuaTable meta = luaenv.NewTable();
         // Reads fall through to the globals, while plain assignments land in scriptEnv, so scripts
@@ -231,7 +231,7 @@ public class LuaWindow : MonoBehaviour
 
     protected virtual void Initialize()
     {
-        LuaEnv luaenv = MonoSingleton<XLuaManager>.Instance.GetLuaEnv();
+        LuaEnv luaenv = XLuaManager.Instance.GetLuaEnv();
         scriptEnv = luaenv.NewTable();
         LuaTable meta = luaenv.NewTable();
         meta.Set("__index", luaenv.Global);

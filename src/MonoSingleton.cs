@@ -7,24 +7,23 @@ using UnityEngine;
 public abstract class MonoSingleton<T> : MonoBehaviour
     where T : MonoSingleton<T>
 {
-    private static T mInstance;
-    protected static T m_Instance { get { return mInstance; } set { mInstance = value; } }
+    protected static T m_Instance;
     public static T Instance
     {
         get
         {
-            if (mInstance == null)
+            if (m_Instance == null)
             {
                 //получение любого объекта по его типа
-                mInstance = FindObjectOfType(typeof(T)) as T;
+                m_Instance = FindObjectOfType(typeof(T)) as T;
 
-                if (mInstance == null)
+                if (m_Instance == null)
                 {
                     var go = new GameObject(typeof(T).Name);
 
                     // AddComponent runs Awake immediately, which registers this instance and calls
                     // Init before it is parented under Boot.
-                    mInstance = go.AddComponent<T>();
+                    m_Instance = go.AddComponent<T>();
 
                     var obj = GameObject.Find("Boot");
                     if (obj == null)
@@ -39,7 +38,7 @@ public abstract class MonoSingleton<T> : MonoBehaviour
                     }
                 }
             }
-            return mInstance;
+            return m_Instance;
         }
     }
 
@@ -52,15 +51,15 @@ public abstract class MonoSingleton<T> : MonoBehaviour
     {
         // A second copy destroys its whole GameObject, not just the component. A placed copy that
         // Instance found before this Awake is the registered one and stays.
-        if (mInstance != null && mInstance != this)
+        if (m_Instance != null && m_Instance != this)
         {
             Destroy(this.gameObject);
             return;
         }
 
-        if (mInstance == null)
+        if (m_Instance == null)
         {
-            mInstance = this as T;
+            m_Instance = this as T;
         }
 
         DontDestroyOnLoad(this.gameObject);
@@ -77,8 +76,8 @@ public abstract class MonoSingleton<T> : MonoBehaviour
     {
         // Clears only when this is the registered instance, so destroying a duplicate leaves the
         // real one in place.
-        if (mInstance == this)
-            mInstance = null;
+        if (m_Instance == this)
+            m_Instance = null;
     }
 
     public void DestroySelf()
@@ -86,7 +85,7 @@ public abstract class MonoSingleton<T> : MonoBehaviour
         // Dispose runs first. Then the instance is unregistered, so the next Instance access finds
         // or creates a new one.
         Dispose();
-        mInstance = null;
+        m_Instance = null;
         Destroy(this.gameObject);
     }
 
